@@ -17,10 +17,10 @@ namespace GeneXus.Programs
 		short nGotPars ;
 		short GxWebError;
 		short nRC_Grdplanner ;
-		short AV24TotalAuditoriasOk ;
-		short AV25TotalAuditoriasNp ;
-		short AV26TotalAuditoriasNr ;
-		short AV23TotalAuditoriasPendientes ;
+		int AV24TotalAuditoriasOk ;
+		int AV25TotalAuditoriasNp ;
+		int AV26TotalAuditoriasNr ;
+		int AV23TotalAuditoriasPendientes ;
 		DateTime A193CalendarioInicio ;
 		decimal A2675CalendarioObtenido ;
 		string A240ClasificacionId ;
@@ -65,7 +65,7 @@ namespace GeneXus.Programs
 		bool n1801UsuarioIdioma ;
 		string A1801UsuarioIdioma ;
 		short A2776UsuarioPeriodoId ;
-		short AV35ContadorAuditoria ;
+		int AV35ContadorAuditoria ;
 		short AV22TotalAuditorias ;
 		short edtavGrdcomplejodescripcion_Fontbold ;
 		short edtavGrdclasificaciontipodescripcion_Fontbold ;

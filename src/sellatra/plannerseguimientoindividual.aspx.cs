@@ -9,18 +9,11 @@ using System.Web.Services;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
-using GeneXus.Storage;
 using GeneXus.Procedure;
-using GeneXus.Reports;
 using GeneXus.Programs;
 using GeneXus.Metadata;
 using GeneXus.Utils;
-using GeneXus.Cryptography;
-using GeneXus.Deploy.AzureFunctions.HttpHandler;
 using GeneXus.WebControls;
 namespace GeneXus.Programs
 {

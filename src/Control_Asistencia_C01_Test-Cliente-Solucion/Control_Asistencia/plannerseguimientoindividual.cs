@@ -1,18 +1,10 @@
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.DataAccess;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Resources;
-using GeneXus.Search;
 using GeneXus.Utils;
-using GeneXus.Web;
 using GeneXus.WebControls;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using System;
 using System.Web.SessionState;
-using GeneXus.WebServices;
 namespace GeneXus.Programs {
 	public partial class plannerseguimientoindividual : GXHttpHandler, IRequiresSessionState
 	{
