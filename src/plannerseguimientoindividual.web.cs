@@ -38,22 +38,7 @@ namespace GeneXus.Programs {
             wcpOAV33SeleccionRolId = AV33SeleccionRolId;
             wcpOAV40TipoConsulta = AV40TipoConsulta;
             wcpOAV30Anio = AV30Anio;
-            dynavUsuarioidioma.Name = "vUSUARIOIDIOMA";
-            dynavUsuarioidioma.WebTags = "";
-            dynavUsuarioidioma.removeAllItems();
-            /* Using cursor H00MF2 */
-            pr_default.execute(0);
-            while ( (pr_default.getStatus(0) != 101) )
-            {
-               dynavUsuarioidioma.addItem(H00MF2_A876PaisId[0], H00MF2_A861PaisDescripcion[0], 0);
-               pr_default.readNext(0);
-            }
-            pr_default.close(0);
-            if ( ( dynavUsuarioidioma.ItemCount > 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( AV41UsuarioIdioma)) )
-            {
-               AV41UsuarioIdioma = dynavUsuarioidioma.getItemValue(1);
-               AssignAttri("", false, "AV41UsuarioIdioma", AV41UsuarioIdioma);
-            }
+            dynload_actions( ) ;
             nDonePA = 1;
          }
       }

@@ -90,17 +90,18 @@ namespace GeneXus.Programs {
                n2676CalendarioReporte = false;
                A2675CalendarioObtenido = A2780AuditoriaCalificacion;
                n2675CalendarioObtenido = false;
+               /* Using cursor P00AO4 */
+               pr_default.execute(1, new Object[] {A2676CalendarioReporte, A2675CalendarioObtenido, A191CalendarioId});
+               pr_default.close(1);
             }
             else
             {
                A2676CalendarioReporte = "NR";
                n2676CalendarioReporte = false;
-               A2675CalendarioObtenido = 0;
-               n2675CalendarioObtenido = false;
+               /* Using cursor P00AO5 */
+               pr_default.execute(2, new Object[] {A2676CalendarioReporte, A191CalendarioId});
+               pr_default.close(2);
             }
-            /* Using cursor P00AO4 */
-            pr_default.execute(1, new Object[] {A2676CalendarioReporte, A2675CalendarioObtenido, A191CalendarioId});
-            pr_default.close(1);
             pr_default.readNext(0);
          }
          pr_default.close(0);
@@ -146,6 +147,8 @@ namespace GeneXus.Programs {
             new Object[][] {
                 new Object[] {
                P00AO2_A191CalendarioId, P00AO2_A1799UsuarioId, P00AO2_A240ClasificacionId, P00AO2_A193CalendarioInicio, P00AO2_n193CalendarioInicio, P00AO2_A288ComplejoId, P00AO2_A257ClasificacionTipoId
+               }
+               , new Object[] {
                }
                , new Object[] {
                }
@@ -209,6 +212,7 @@ namespace GeneXus.Programs {
          return new ICursor[] {
           new ForEachCursor(def[0])
          ,new UpdateCursor(def[1])
+         ,new UpdateCursor(def[2])
        };
       }
 
@@ -229,9 +233,15 @@ namespace GeneXus.Programs {
             new ParDef("CalendarioObtenido",GXType.Number,10,2) ,
             new ParDef("CalendarioId",GXType.Int64,10,0)
             };
+            Object[] prmP00AO5;
+            prmP00AO5 = new Object[] {
+            new ParDef("CalendarioReporte",GXType.VarChar,20,0) ,
+            new ParDef("CalendarioId",GXType.Int64,10,0)
+            };
             def= new CursorDef[] {
                 new CursorDef("P00AO2", "SELECT CalendarioId, UsuarioId, ClasificacionId, CalendarioInicio, ComplejoId, ClasificacionTipoId FROM Calendario WHERE (UsuarioId = :AV2IdNumeric) AND (ClasificacionId = 'AUDITORIA') AND (CAST(CalendarioInicio AS date) >= :AV8FechaInicio) AND (CAST(CalendarioInicio AS date) <= :AV9FechaFin) ORDER BY CalendarioId ", prmP00AO2)
                ,new CursorDef("P00AO4", "UPDATE Calendario SET CalendarioReporte=:CalendarioReporte, CalendarioObtenido=:CalendarioObtenido  WHERE CalendarioId = :CalendarioId", prmP00AO4)
+               ,new CursorDef("P00AO5", "UPDATE Calendario SET CalendarioReporte=:CalendarioReporte  WHERE CalendarioId = :CalendarioId", prmP00AO5)
             };
          }
       }

@@ -141,9 +141,7 @@ namespace GeneXus.Data.NTier
    public interface IFieldGetter
    {
       short getShort( int id );
-      int getInt( int id );
       long getLong( int id );
-      string getString( int id, int size );
       string getVarchar( int id );
       DateTime getGXDate( int id );
       DateTime getGXDateTime( int id );
@@ -151,7 +149,7 @@ namespace GeneXus.Data.NTier
       bool wasNull( int id );
    }
 
-   public enum GXType { Int16, Int32, Int64, Number, Char, VarChar, Date, DateTime }
+   public enum GXType { Int64, Number, VarChar, Date }
 
    public class ParDef
    {
@@ -171,8 +169,7 @@ namespace GeneXus.Data.NTier
 
    public abstract class Cursor : ICursor
    {
-      static readonly NpgsqlDbType[] dbTypes = { NpgsqlDbType.Smallint, NpgsqlDbType.Integer, NpgsqlDbType.Bigint, NpgsqlDbType.Numeric,
-                                                 NpgsqlDbType.Varchar, NpgsqlDbType.Varchar, NpgsqlDbType.Date, NpgsqlDbType.Timestamp };
+      static readonly NpgsqlDbType[] dbTypes = { NpgsqlDbType.Bigint, NpgsqlDbType.Numeric, NpgsqlDbType.Varchar, NpgsqlDbType.Date };
       internal CursorDef def;
       internal List<object[]> rows = new List<object[]>( );
       internal int pos;
@@ -280,10 +277,8 @@ namespace GeneXus.Data.NTier
       object Value( int id ) { return row[id - 1] is DBNull ? null : row[id - 1]; }
       public bool wasNull( int id ) { return row[id - 1] is DBNull; }
       public short getShort( int id ) { return Convert.ToInt16( Value( id ) ); }
-      public int getInt( int id ) { return Convert.ToInt32( Value( id ) ); }
       public long getLong( int id ) { return Convert.ToInt64( Value( id ) ); }
       public decimal getDecimal( int id ) { return Convert.ToDecimal( Value( id ) ); }
-      public string getString( int id, int size ) { return getVarchar( id ); }
       public string getVarchar( int id ) { return Convert.ToString( Value( id ) ); }
       public DateTime getGXDate( int id ) { return getGXDateTime( id ).Date; }
       public DateTime getGXDateTime( int id ) { return Value( id ) == null ? DateTime.MinValue : (DateTime)Value( id ); }

@@ -24,7 +24,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public class GxSimpleCollection<T> : IEnumerable<T>
+   public class GxSimpleCollection<T>
    {
       protected List<T> items = new List<T>( );
 
@@ -33,10 +33,6 @@ namespace GeneXus.Utils
          if ( idx == 0 ) items.Add( item ); else items.Insert( idx - 1, item );
       }
       public void Clear( ) { items.Clear( ); }
-      public int Count { get { return items.Count; } }
-      public T this[ int i ] { get { return items[i - 1]; } }
-      public IEnumerator<T> GetEnumerator( ) { return items.GetEnumerator( ); }
-      IEnumerator IEnumerable.GetEnumerator( ) { return items.GetEnumerator( ); }
 
       public virtual object GetJSONObject( ) { return items.ToArray( ); }
 
