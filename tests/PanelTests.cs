@@ -99,7 +99,7 @@ public class PanelTests
       P.Sql( P.User( 9301, "Ana", "AUDITOROPERATIVO", "ARG" ), P.Cplx( "T9301A", "Cine Uno", 1 ),
          P.Cal( 930101, 9301, "T9301A", "AUDITORIA", first.AddHours( 8 ), "NR", "NULL" ),
          P.Cal( 930102, 9301, "T9301A", "AUDITORIA", first.AddHours( 8.5 ), "NR", "NULL" ),
-         P.Cal( 930103, 9301, "T9301A", "AUDITORIA", first.AddHours( 9 ), "R", "87.5" ),
+         P.Cal( 930103, 9301, "T9301A", "AUDITORIA", first.AddHours( 7 ), "R", "87.5" ),
          P.Cal( 930104, 9301, "T9301A", "ACTIVIDADF", first.AddHours( 10 ), "NP", "NULL" ),
          P.Cal( 930105, 9301, "T9301A", "CAPACITA", first.AddHours( 11 ), "R", "NULL" ),
          P.Cal( 930106, 9301, "T9301A", "AUDITORIA", today.AddHours( 23 ), "NR", "NULL" ) );
@@ -114,9 +114,9 @@ public class PanelTests
       string nr = past ? "NR" : "ND", nrColour = P.Style( past ? "#FF0000" : "#4682B4" );
       Assert.Equal( new[] {
             P.Header,
+            string.Format( day1, "03", "87.50", P.Style( "#008000" ) ),
             string.Format( day1, "01", nr, nrColour ),
             string.Format( day1, "02", nr, nrColour ),
-            string.Format( day1, "03", "87.50", P.Style( "#008000" ) ),
             string.Format( day1, "04", "OK", P.Style( "#FFA500" ) ),
             "Ana|Cine Uno|Nota 930106|" + P.D( today, "dd/MM/yyyy" ) + "|ND|" + P.Style( "#4682B4" ) },
          P.Rows( P.Json( P.Field( html, "GrdplannerContainerData" ) ) ) );
@@ -161,8 +161,8 @@ public class PanelTests
          P.User( 9305, "Ema", "ENTRENADORREGIONAL", "ARG" ), P.User( 9306, "Ariel", "AUDITOROPERATIVO", "ARG" ),
          P.Region( 9303, 9301 ), P.Region( 9303, 9302 ), P.Region( 9304, 9301 ), P.Region( 9304, 9303 ), P.Region( 9305, 9303 ), P.Region( 9306, 9301 ),
          P.Cplx( "T9303A", "Cine Norte", 9301 ), P.Cplx( "T9303B", "Cine Sur", 9302 ), P.Cplx( "T9303C", "Cine Fuera", 9303 ),
-         P.Cal( 930301, 9304, "T9303A", "AUDITORIA", day, "R", "80" ),
-         P.Cal( 930302, 9304, "T9303B", "AUDITORIA", day.AddHours( 1 ), "R", "81" ),
+         P.Cal( 930301, 9304, "T9303A", "AUDITORIA", day.AddHours( 1 ), "R", "80" ),
+         P.Cal( 930302, 9304, "T9303B", "AUDITORIA", day, "R", "81" ),
          P.Cal( 930303, 9304, "T9303C", "AUDITORIA", day.AddHours( 2 ), "R", "82" ),   // complex outside the GOER's regions
          P.Cal( 930304, 9305, "T9303A", "AUDITORIA", day, "R", "83" ),                 // trainer sharing no region
          P.Cal( 930305, 9306, "T9303A", "AUDITORIA", day, "R", "84" ),                 // not a regional trainer
@@ -170,8 +170,8 @@ public class PanelTests
 
       string html = Web.Get( "9303,6,GOER,MES,2024" );
 
-      Assert.Equal( new[] { P.Header, "Eli|Cine Norte|Nota 930301|10/06/2024|80.00|" + P.Style( "#008000" ),
-            "Eli|Cine Sur|Nota 930302|10/06/2024|81.00|" + P.Style( "#008000" ) },
+      Assert.Equal( new[] { P.Header, "Eli|Cine Sur|Nota 930302|10/06/2024|81.00|" + P.Style( "#008000" ),
+            "Eli|Cine Norte|Nota 930301|10/06/2024|80.00|" + P.Style( "#008000" ) },
          P.Rows( P.Json( P.Field( html, "GrdplannerContainerData" ) ) ) );
    }
 
