@@ -20,8 +20,6 @@ namespace GeneXus.Application
 
       public IGxDataStore GetDataStore( string name )
       {
-         if ( dataStores.Count == 0 )
-            DataStoreUtil.LoadDataStores( this );
          GxDataStore ds;
          dataStores.TryGetValue( name, out ds );
          return ds;
