@@ -100,6 +100,7 @@ public class PanelTests
          P.Cal( 930101, 9301, "T9301A", "AUDITORIA", first.AddHours( 8 ), "NR", "NULL" ),
          P.Cal( 930102, 9301, "T9301A", "AUDITORIA", first.AddHours( 8.5 ), "NR", "NULL" ),
          P.Cal( 930103, 9301, "T9301A", "AUDITORIA", first.AddHours( 7 ), "R", "87.5" ),
+         P.Cal( 930107, 9301, "T9301A", "AUDITORIA", first.AddHours( 7.5 ), "R", "NULL" ),   // no result of its own
          P.Cal( 930104, 9301, "T9301A", "ACTIVIDADF", first.AddHours( 10 ), "NP", "NULL" ),
          P.Cal( 930105, 9301, "T9301A", "CAPACITA", first.AddHours( 11 ), "R", "NULL" ),
          P.Cal( 930106, 9301, "T9301A", "AUDITORIA", today.AddHours( 23 ), "NR", "NULL" ) );
@@ -115,6 +116,7 @@ public class PanelTests
       Assert.Equal( new[] {
             P.Header,
             string.Format( day1, "03", "87.50", P.Style( "#008000" ) ),
+            string.Format( day1, "07", "", P.Style( "#008000" ) ),
             string.Format( day1, "01", nr, nrColour ),
             string.Format( day1, "02", nr, nrColour ),
             string.Format( day1, "04", "OK", P.Style( "#FFA500" ) ),
@@ -122,7 +124,7 @@ public class PanelTests
          P.Rows( P.Json( P.Field( html, "GrdplannerContainerData" ) ) ) );
       object chart = P.Json( P.Field( html, "vGOOGLECHARTDATA" ) );
       Assert.Equal( "En Proceso,No Realizadas,No Planeadas,Realizadas", string.Join( ",", (object[])P.At( chart, "Categories" ) ) );
-      Assert.Equal( past ? "Auditorias:1,2,1,1" : "Auditorias:3,0,1,1", P.Chart( ( (object[])P.At( chart, "Series" ) )[0] ) );
+      Assert.Equal( past ? "Auditorias:1,2,1,2" : "Auditorias:3,0,1,2", P.Chart( ( (object[])P.At( chart, "Series" ) )[0] ) );
    }
 
    [Fact]
@@ -159,7 +161,7 @@ public class PanelTests
       DateTime day = new DateTime( 2024, 6, 10, 10, 0, 0 );
       P.Sql( P.User( 9303, "Gino", "GOER", "ARG" ), P.User( 9304, "Eli", "ENTRENADORREGIONAL", "ARG" ),
          P.User( 9305, "Ema", "ENTRENADORREGIONAL", "ARG" ), P.User( 9306, "Ariel", "AUDITOROPERATIVO", "ARG" ),
-         P.Region( 9303, 9301 ), P.Region( 9303, 9302 ), P.Region( 9304, 9301 ), P.Region( 9304, 9303 ), P.Region( 9305, 9303 ), P.Region( 9306, 9301 ),
+         P.Region( 9303, 9301 ), P.Region( 9303, 9302 ), P.Region( 9304, 9301 ), P.Region( 9304, 9302 ), P.Region( 9304, 9303 ), P.Region( 9305, 9303 ), P.Region( 9306, 9301 ),
          P.Cplx( "T9303A", "Cine Norte", 9301 ), P.Cplx( "T9303B", "Cine Sur", 9302 ), P.Cplx( "T9303C", "Cine Fuera", 9303 ),
          P.Cal( 930301, 9304, "T9303A", "AUDITORIA", day.AddHours( 1 ), "R", "80" ),
          P.Cal( 930302, 9304, "T9303B", "AUDITORIA", day, "R", "81" ),

@@ -189,7 +189,7 @@ namespace GeneXus.Programs {
                   {
                      AV32Bimestre = 6;
                      AssignAttri("", false, "AV32Bimestre", StringUtil.LTrim( StringUtil.Str( (decimal)(AV32Bimestre), 4, 0)));
-                     lblTxtresumen_Caption = context.GetMessage( "Resumen 6to Bimestre ", "")+StringUtil.Trim( StringUtil.Str( (decimal)(AV30Anio), 4, 0));
+                     lblTxtresumen_Caption = context.GetMessage( "Resumen 6to Bimestre ", "")+StringUtil.Trim( StringUtil.Str( (decimal)(AV30Anio-1), 4, 0));
                      AssignProp("", false, lblTxtresumen_Internalname, "Caption", lblTxtresumen_Caption, true);
                      AV30Anio = (short)(AV30Anio-1);
                      AssignAttri("", false, "AV30Anio", StringUtil.LTrim( StringUtil.Str( (decimal)(AV30Anio), 4, 0)));

@@ -104,6 +104,7 @@ namespace GeneXus.Programs {
                               AV17GrdUsuarioId = A1799UsuarioId;
                               AV43GrdComplejoId = A288ComplejoId;
                               AV19GrdClasificacionTipoId = StringUtil.Trim( A257ClasificacionTipoId);
+                              AV11GrdTotal = "";
                               if ( StringUtil.StrCmp(StringUtil.Trim( A2676CalendarioReporte), context.GetMessage( "R", "")) == 0 )
                               {
                                  edtavGrdcomplejodescripcion_Forecolor = GXUtil.RGB( 0, 128, 0);
@@ -202,6 +203,7 @@ namespace GeneXus.Programs {
                            pr_default.readNext(9);
                         }
                         pr_default.close(9);
+                        if (true) break;
                         pr_default.readNext(8);
                      }
                      pr_default.close(8);
@@ -263,6 +265,7 @@ namespace GeneXus.Programs {
                      AV17GrdUsuarioId = A1799UsuarioId;
                      AV43GrdComplejoId = A288ComplejoId;
                      AV19GrdClasificacionTipoId = StringUtil.Trim( A257ClasificacionTipoId);
+                     AV11GrdTotal = "";
                      if ( StringUtil.StrCmp(StringUtil.Trim( A2676CalendarioReporte), context.GetMessage( "R", "")) == 0 )
                      {
                         edtavGrdcomplejodescripcion_Forecolor = GXUtil.RGB( 0, 128, 0);
