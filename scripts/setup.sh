@@ -12,7 +12,7 @@ if [ ${#missing[@]} -gt 0 ]; then
    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}"
 fi
 ver=$(ls /etc/postgresql | sort -n | tail -1)
-pg_ctlcluster "$ver" main status >/dev/null || pg_ctlcluster "$ver" main start
+pg_isready -q || pg_ctlcluster "$ver" main start
 psql_pg() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA -c "$1"; }
 [ "$(psql_pg "SELECT 1 FROM pg_roles WHERE rolname='planner'")" = 1 ] || psql_pg "CREATE ROLE planner LOGIN PASSWORD 'planner'"
 for db in planner auditoriasbi; do
