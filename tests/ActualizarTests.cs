@@ -1,4 +1,4 @@
-// Issue 6: the 'Actualizar' process (aprocesosgeneralesops, reached through procesosgeneralesops and ClassLoader).
+// The 'Actualizar' process (aprocesosgeneralesops, reached through procesosgeneralesops and ClassLoader).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// The ajax calls INITWEB answers (issue 7), through the panel's handler, on rows each test inserts; helpers in PanelTests.cs (P).
+// The ajax calls INITWEB answers, through the panel's handler, on rows each test inserts; helpers in PanelTests.cs (P).
 using System;
 using System.Linq;
 using Xunit;

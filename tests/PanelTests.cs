@@ -1,4 +1,4 @@
-// The panel's jobs (issue 3) through its handler, on rows each test inserts; P reads the page's fields and seeds rows.
+// The panel's jobs through its handler, on rows each test inserts; P reads the page's fields and seeds rows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
