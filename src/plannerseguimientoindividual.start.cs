@@ -12,7 +12,7 @@ namespace GeneXus.Programs {
       protected void E12MF2( )
       {
          Form.Headerrawhtml = context.GetMessage( "<link href=\"https://ops.example/portal/favicon.ico\" rel=\"shortcut icon\">", "");
-         Form.Headerrawhtml = context.GetMessage( "<link href=\'https://fonts.googleapis.com/css?family=Roboto\' rel=\'stylesheet\' type=\'text/css\'>", "");
+         Form.Headerrawhtml = Form.Headerrawhtml+context.GetMessage( "<link href=\'https://fonts.googleapis.com/css?family=Roboto\' rel=\'stylesheet\' type=\'text/css\'>", "");
          Form.Metaequiv.addItem(context.GetMessage( "Content-Security-Policy", ""), context.GetMessage( "upgrade-insecure-requests", ""), 0);
          tblTblvariables_Visible = 0;
          AssignProp("", false, tblTblvariables_Internalname, "Visible", StringUtil.LTrim( StringUtil.Str( (decimal)(tblTblvariables_Visible), 5, 0)), true);

@@ -108,6 +108,7 @@ public class PanelTests
       string html = Web.Get( $"9301,{today.Month},AUDITOROPERATIVO,MES,{today.Year}" );
 
       Assert.Equal( "Resumen " + Meses[today.Month - 1] + " " + today.Year, P.Caption( html ) );
+      Assert.Contains( "<link href=\"https://ops.example/portal/favicon.ico\" rel=\"shortcut icon\"><link href='https://fonts.googleapis.com", html );
       Assert.Equal( P.D( first, "dd/MM/yy" ), P.Field( html, "vINICIODATE" ) );
       Assert.Equal( P.D( first.AddMonths( 1 ).AddDays( -1 ), "dd/MM/yy" ), P.Field( html, "vFINDATE" ) );
       bool past = today.Day > 1;   // day 1 is past unless it is today
@@ -165,6 +166,7 @@ public class PanelTests
          P.Cplx( "T9303A", "Cine Norte", 9301 ), P.Cplx( "T9303B", "Cine Sur", 9302 ), P.Cplx( "T9303C", "Cine Fuera", 9303 ),
          P.Cal( 930301, 9304, "T9303A", "AUDITORIA", day.AddHours( 1 ), "R", "80" ),
          P.Cal( 930302, 9304, "T9303B", "AUDITORIA", day, "R", "81" ),
+         P.Cal( 930307, 9304, "T9303A", "AUDITORIA", day.AddHours( 1.5 ), "R", "NULL" ),   // no result of its own
          P.Cal( 930303, 9304, "T9303C", "AUDITORIA", day.AddHours( 2 ), "R", "82" ),   // complex outside the GOER's regions
          P.Cal( 930304, 9305, "T9303A", "AUDITORIA", day, "R", "83" ),                 // trainer sharing no region
          P.Cal( 930305, 9306, "T9303A", "AUDITORIA", day, "R", "84" ),                 // not a regional trainer
@@ -173,7 +175,7 @@ public class PanelTests
       string html = Web.Get( "9303,6,GOER,MES,2024" );
 
       Assert.Equal( new[] { P.Header, "Eli|Cine Sur|Nota 930302|10/06/2024|81.00|" + P.Style( "#008000" ),
-            "Eli|Cine Norte|Nota 930301|10/06/2024|80.00|" + P.Style( "#008000" ) },
+            "Eli|Cine Norte|Nota 930301|10/06/2024|80.00|" + P.Style( "#008000" ), "Eli|Cine Norte|Nota 930307|10/06/2024||" + P.Style( "#008000" ) },
          P.Rows( P.Json( P.Field( html, "GrdplannerContainerData" ) ) ) );
    }
 
